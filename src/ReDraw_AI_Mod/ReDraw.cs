@@ -184,7 +184,7 @@ namespace Mod_ReDrawByAI
 
             foreach (Control c in control.Controls)
             {
-                if (c.Controls.Count > 0 && c.GetType().Name != "ComboBox")
+                if (c.Controls.Count > 0 && c.GetType().Name != "ComboBox" && c.GetType().Name != "NumericUpDown")
                 {
                     SetText(c);
                 }
@@ -254,19 +254,19 @@ namespace Mod_ReDrawByAI
 
         private void ll_CFG_ValueChanged(object sender, EventArgs e)
         {
-            config.SetValue((string)ll_CFG.Tag, ll_CFG.Text);
+            config.SetValue((string)ll_CFG.Tag, ll_CFG.Value.ToString());
             config.Save();
         }
 
         private void nUD_DenoisingStrength_ValueChanged(object sender, EventArgs e)
         {
-            config.SetValue((string)nUD_DenoisingStrength.Tag, nUD_DenoisingStrength.Text);
+            config.SetValue((string)nUD_DenoisingStrength.Tag, nUD_DenoisingStrength.Value.ToString());
             config.Save();
         }
 
         private void nUD_Steps_ValueChanged(object sender, EventArgs e)
         {
-            config.SetValue((string)nUD_Steps.Tag, nUD_Steps.Text);
+            config.SetValue((string)nUD_Steps.Tag, nUD_Steps.Value.ToString());
             config.Save();
         }
         #endregion

@@ -17,7 +17,7 @@ public class ConfigHelper
     public ConfigHelper(string _fileName)
     {
         configData = new Dictionary<string, string>();
-        fileName = s_rootPath + "\\Usings\\InfSelector\\Config\\" + _fileName + ".ini";
+        fileName = Path.Combine(s_rootPath, "Usings", "InfSelector", "Config", _fileName + ".ini");
         if (!File.Exists(fileName))
         {
             new StreamWriter(File.Create(fileName), Encoding.Default).Close();
