@@ -80,7 +80,7 @@ public class PortraitHelper
 		string realValue = portraitType.TextAndValue();
 		if (realValue != "" && portraitSex.TextAndValue() != "" && portraitPart.TextAndValue() != "")
 		{
-			string text = Path.Combine("Assets/Mods/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue(), portraitName).Replace("\\", "/");
+			string text = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue(), portraitName).Replace("\\", "/");
 			Il2CppArrayBase<SpriteRenderer> componentsInChildren = Resources.Load<GameObject>(text).GetComponentsInChildren<SpriteRenderer>();
 			foreach (SpriteRenderer spriteRenderer in componentsInChildren)
 			{
