@@ -69,7 +69,10 @@ internal static class World
     /// <summary>Selects the item and clicks it with the button, through the event that the list handles.</summary>
     public static void Click(ListView list, string item, MouseButtons button, string name = "MouseDown")
     {
-        list.Items.Cast<ListViewItem>().First(i => i.Text == item).Selected = true;
+        foreach (ListViewItem i in list.Items)
+        {
+            i.Selected = i.Text == item;
+        }
         Raise(list, name, new MouseEventArgs(button, 1, 0, 0, 0));
     }
 
