@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using HarmonyLib;
 using Mod_ReDrawByAI;
@@ -24,7 +25,7 @@ public class ModTests
             Console.SetOut(console);
         }
         Assert.Equal("ReDrawByAI 已加载，按 ↓ 打开重绘窗口", output.ToString().Trim());
-        Harmony harmony = (Harmony)typeof(ModMain).GetField("_Harmony", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        Harmony harmony = (Harmony)typeof(ModMain).GetField("_Harmony", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         Assert.Equal("Mod_ReDrawByAI", harmony.Id);
 
         UnityEngine.Input.Press(UnityEngine.KeyCode.DownArrow);
@@ -40,14 +41,17 @@ public class ModTests
     {
         ReDraw window = World.Window();
 
+        var controls = typeof(ReDraw).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+            .Where(f => typeof(Control).IsAssignableFrom(f.FieldType)).ToDictionary(f => f.Name, f => (Control)f.GetValue(window));
+        Assert.All(controls, c => Assert.Equal(c.Key, c.Value.Name));
+        Assert.Equal(new[] { "Alpha_API", "cfg_scale", "denoising_strength", "Gen_Seed", "GFPGAN_Name", "NegativePrompt", "Prompt", "Sampler", "sdwebui", "Steps" },
+            controls.Values.Select(c => c.Tag).OfType<string>().OrderBy(t => t, System.StringComparer.OrdinalIgnoreCase));
         Assert.Equal("AI 重绘", window.Text);
         Assert.Equal(16, window.Icon.Width);
-        Assert.Equal("Prompt", World.Find<TextBox>(window, "tbContextPositive").Tag);
-        Assert.Equal("Steps", World.Find<NumericUpDown>(window, "nUD_Steps").Tag);
-        Assert.Equal("sdwebui", World.Find<TextBox>(window, "tbAutoTranslateApi").Tag);
         Assert.Equal(new object[] { "Euler a", "Euler", "LMS" }, World.Find<ComboBox>(window, "cmb_Sampler").Items.Cast<object>().Take(3));
-        ToolStrip toolStrip = World.Find<ToolStrip>(window, "toolStrip1");
-        Assert.Equal(new[] { "替换此部件", "替换全部重做的部件", "导出" }, toolStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
-        Assert.All(toolStrip.Items.Cast<ToolStripItem>(), i => Assert.NotNull(i.Image));
+        ToolStripItem[] buttons = World.Find<ToolStrip>(window, "toolStrip1").Items.Cast<ToolStripItem>().ToArray();
+        Assert.Equal(new[] { "tsb_Replace", "tsb_ReplaceAll", "toolStripButton1" }, buttons.Select(i => i.Name));
+        Assert.Equal(new[] { "替换此部件", "替换全部重做的部件", "导出" }, buttons.Select(i => i.Text));
+        Assert.All(buttons, i => Assert.NotNull(i.Image));
     }
 }

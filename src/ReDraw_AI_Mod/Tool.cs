@@ -17,7 +17,6 @@ namespace Mod_ReDrawByAI
         {
             InitializeComponent();
             pb_Image.Image = img;
-            ClientSize = img.Size;
         }
 
         protected override void Dispose(bool disposing)
@@ -47,6 +46,7 @@ namespace Mod_ReDrawByAI
             // 
             this.AutoScaleDimensions = new SizeF(8F, 15F);
             this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(800, 800);
             this.Controls.Add(this.pb_Image);
             this.Name = "Tool";
             this.StartPosition = FormStartPosition.CenterParent;

@@ -120,30 +120,27 @@ namespace UnityEngine
 
         public static bool LoadImage(Texture2D tex, byte[] data)
         {
-            Bitmap bmp;
             try
             {
-                bmp = new Bitmap(new MemoryStream(data));
+                using var bmp = new Bitmap(new MemoryStream(data));
+                byte[] pixels = new byte[bmp.Width * bmp.Height * 4];
+                for (int i = 0; i < bmp.Width * bmp.Height; i++)
+                {
+                    System.Drawing.Color c = bmp.GetPixel(i % bmp.Width, i / bmp.Width);
+                    pixels[i * 4] = c.R;
+                    pixels[i * 4 + 1] = c.G;
+                    pixels[i * 4 + 2] = c.B;
+                    pixels[i * 4 + 3] = c.A;
+                }
+                tex.width = bmp.Width;
+                tex.height = bmp.Height;
+                tex.pixels = pixels;
+                return true;
             }
             catch (ArgumentException)
             {
                 return false;
             }
-            using (bmp)
-            {
-                tex.width = bmp.Width;
-                tex.height = bmp.Height;
-                tex.pixels = new byte[tex.width * tex.height * 4];
-                for (int i = 0; i < tex.width * tex.height; i++)
-                {
-                    System.Drawing.Color c = bmp.GetPixel(i % tex.width, i / tex.width);
-                    tex.pixels[i * 4] = c.R;
-                    tex.pixels[i * 4 + 1] = c.G;
-                    tex.pixels[i * 4 + 2] = c.B;
-                    tex.pixels[i * 4 + 3] = c.A;
-                }
-            }
-            return true;
         }
     }
 
