@@ -7,19 +7,16 @@ using Xunit;
 
 public class PortraitTests
 {
-    private static string[] Items(ReDraw window, string list) =>
-        World.Find<ListView>(window, list).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-
     [Fact]
     public void ChoosingTheKindListsItsTexturesAndARightClickThePartsOfOne()
     {
         ReDraw window = World.Window();
 
         World.Choose(window, 0);
-        Assert.Equal(new[] { "head", "p1", "p2" }, Items(window, "lv_FullImage"));
+        Assert.Equal(new[] { "head", "p1", "p2" }, World.Items(window, "lv_FullImage"));
 
         World.Click(World.Find<ListView>(window, "lv_FullImage"), "p2", MouseButtons.Right);
-        Assert.Equal(new[] { "head", "p2" }, Items(window, "lv_Parts"));
+        Assert.Equal(new[] { "head", "p2" }, World.Items(window, "lv_Parts"));
 
         World.Click(World.Find<ListView>(window, "lv_Parts"), "head", MouseButtons.Left, "MouseClick");
         World.Raise(World.Find<ListView>(window, "lv_Parts"), "DoubleClick", System.EventArgs.Empty);

@@ -58,9 +58,6 @@ public class RedrawTests
 
     private static Dictionary<string, Image> Draws(ReDraw window) => World.Field<Dictionary<string, Image>>(window, "dicDraw");
 
-    private static string[] Items(ReDraw window, string list) =>
-        World.Find<ListView>(window, list).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-
     [Fact]
     public void TwoSeedsGiveTwoResultsOfThePartsSize()
     {
@@ -68,7 +65,7 @@ public class RedrawTests
 
         Assert.Null(Pick(window));
 
-        Assert.Equal(new[] { "head - 1", "head - 2" }, Items(window, "lv_Draw"));
+        Assert.Equal(new[] { "head - 1", "head - 2" }, World.Items(window, "lv_Draw"));
         Bitmap first = (Bitmap)Draws(window)["head - 1"], second = (Bitmap)Draws(window)["head - 2"];
         Assert.Equal(new Size(4, 4), first.Size);
         Assert.Equal(new Size(4, 4), second.Size);
@@ -98,7 +95,7 @@ public class RedrawTests
 
         World.Click(draws, "head - 1", MouseButtons.Right);
         World.Click(draws, "head - 2", MouseButtons.Right);
-        Assert.Equal(new[] { "head" }, Items(window, "lv_Save"));
+        Assert.Equal(new[] { "head" }, World.Items(window, "lv_Save"));
         Assert.Same(Draws(window)["head - 2"], World.Field<Dictionary<string, Image>>(window, "dicSave")["head"]);
 
         Assert.Equal("真的诺！", World.MessageBoxOf(World.Find<ToolStrip>(window, "toolStrip1").Items["tsb_ReplaceAll"].PerformClick));
@@ -106,7 +103,7 @@ public class RedrawTests
         Assert.Equal(((Bitmap)Draws(window)["head - 2"]).GetPixel(1, 1), World.Pixel(saved, 1, 1));
 
         World.Click(World.Find<ListView>(window, "lv_Save"), "head", MouseButtons.Right);
-        Assert.Empty(Items(window, "lv_Save"));
+        Assert.Empty(World.Items(window, "lv_Save"));
     }
 
     [Fact]
@@ -118,6 +115,6 @@ public class RedrawTests
         Assert.Equal("请选择要处理的图片", Redraw(window));
 
         Assert.Contains("Object reference", Pick(window));
-        Assert.Empty(Items(window, "lv_Draw"));
+        Assert.Empty(World.Items(window, "lv_Draw"));
     }
 }

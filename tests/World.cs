@@ -58,6 +58,9 @@ internal static class World
 
     public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
+    public static string[] Items(Control window, string list) =>
+        Find<ListView>(window, list).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
     public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
     /// <summary>Raises a control's own event, as Windows Forms does.</summary>
@@ -90,8 +93,14 @@ internal static class World
             box.Close();
         };
         timer.Start();
-        action();
-        timer.Dispose();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            timer.Dispose();
+        }
         return text;
     }
 
