@@ -52,4 +52,15 @@ public class ConfigTests
         Assert.Contains("Steps=35", lines);
         Assert.Contains("Prompt=new", lines);
     }
+
+    [Fact]
+    public void INIDeleteRemovesTheNamedFile()
+    {
+        string file = Path.Combine(World.Config, "Deleted.ini");
+        File.WriteAllText(file, "[a]\nb=c\n");
+
+        INIHelper.INIDelete("Deleted.ini");
+
+        Assert.False(File.Exists(file));
+    }
 }

@@ -41,6 +41,9 @@ public class PortraitTests
         using var replaced = new Bitmap(new MemoryStream(UnityEngine.ImageConversion.EncodeToPNG(head)));
         Assert.Equal(Color.White.ToArgb(), replaced.GetPixel(0, 0).ToArgb());
         Assert.Equal(Color.Red.ToArgb(), replaced.GetPixel(1, 1).ToArgb());
+
+        using var zoomed = new Bitmap(new MemoryStream(ImageHelper.ImageToBytes(ImageHelper.ZoomImage(replaced))));
+        Assert.Equal(Color.Red.ToArgb(), zoomed.GetPixel(1, 1).ToArgb());
     }
 
     [Fact]

@@ -86,9 +86,9 @@ namespace Mod_ReDrawByAI
             return temp.ToString();
         }
 
-        public static void INIDelete()
+        public static void INIDelete(string iniName)
         {
-            File.Delete(INIPath);
+            File.Delete(Path.Combine(INIPath, iniName));
         }
 
         public static Dictionary<string, string> INIReadAll(string section, string iniName)

@@ -83,6 +83,10 @@ namespace Mod_ReDrawByAI
                 {
                     image.Save(ms, ImageFormat.Icon);
                 }
+                else
+                {
+                    image.Save(ms, ImageFormat.Png);
+                }
                 byte[] buffer = new byte[ms.Length];
                 //Image.Save()会改变MemoryStream的Position，需要重新Seek到Begin
                 ms.Seek(0, SeekOrigin.Begin);
@@ -104,10 +108,8 @@ namespace Mod_ReDrawByAI
             Byte[] bt = Convert.FromBase64String(base64);
 
             System.Drawing.Image bmp = null;
-            using (MemoryStream memStream = new MemoryStream(bt))
-            {
-                bmp = System.Drawing.Image.FromStream(memStream);
-            }
+            MemoryStream memStream = new MemoryStream(bt);
+            bmp = System.Drawing.Image.FromStream(memStream);
             return bmp;
         }
         /// <summary>
