@@ -41,7 +41,10 @@ public class ConfigTests
     {
         File.WriteAllText(Path.Combine(World.Config, "Changed.ini"), "Steps=20\nPrompt=old\n");
         ReDraw window = World.Window();
+        World.Find<NumericUpDown>(window, "nUD_Steps").Value = 30;
+        World.Leave(World.Find<TextBox>(window, "tbContextPositive"));
         World.UseConfig(window, "Changed");
+        Assert.Equal(20, World.Find<NumericUpDown>(window, "nUD_Steps").Value);
 
         World.Find<NumericUpDown>(window, "nUD_Steps").Value = 35;
         TextBox prompt = World.Find<TextBox>(window, "tbContextPositive");

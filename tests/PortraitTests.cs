@@ -23,13 +23,19 @@ public class PortraitTests
         Tool tool = Application.OpenForms.OfType<Tool>().Single();
         Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)World.Find<PictureBox>(tool, "pb_Image").Image).GetPixel(1, 1).ToArgb());
         tool.Close();
+
+        World.Find<ComboBox>(window, "lb_IS_Portrait3").SelectedIndex = 1;
+        Assert.Empty(World.Items(window, "lv_FullImage"));
     }
 
     [Fact]
     public void ReplaceWritesThePickedImageIntoTheGameTexture()
     {
         ReDraw window = World.Window();
+        World.Find<ToolStrip>(window, "toolStrip1").Items["tsb_Replace"].PerformClick();
         World.Choose(window, 1);
+        World.Click(World.Find<ListView>(window, "lv_FullImage"), "head", MouseButtons.Left);
+        World.Find<ToolStrip>(window, "toolStrip1").Items["tsb_Replace"].PerformClick();
         World.Click(World.Find<ListView>(window, "lv_FullImage"), "p2", MouseButtons.Right);
         World.Click(World.Find<ListView>(window, "lv_FullImage"), "head", MouseButtons.Left);
 

@@ -107,6 +107,21 @@ public class RedrawTests
     }
 
     [Fact]
+    public void ListsWhoseImagesWereDroppedAreEmptied()
+    {
+        ReDraw window = Window("Dropped", Port, "1", "False");
+        Pick(window);
+        World.Click(World.Find<ListView>(window, "lv_Draw"), "head - 1", MouseButtons.Right);
+
+        World.Click(World.Find<ListView>(window, "lv_Parts"), "", MouseButtons.Right, "MouseClick");
+        Assert.Empty(World.Items(window, "lv_Draw"));
+
+        World.Click(World.Find<ListView>(window, "lv_FullImage"), "", MouseButtons.Right);
+        Assert.Empty(World.Items(window, "lv_Parts"));
+        Assert.Empty(World.Items(window, "lv_Save"));
+    }
+
+    [Fact]
     public void WithoutAPickedPartOrAServerItSaysSoAndListsNothing()
     {
         ReDraw window = Window("Offline", FreePort(), "1", "False");

@@ -102,6 +102,7 @@ namespace Mod_ReDrawByAI
 
         private void OpenWindow(Dictionary<string, Texture2D> textures, ListView listView, ImageList imageList, Dictionary<string, Image> images)
         {
+            listView.Items.Clear();
             if (textures.Count == 0) return;
 
             imageList.Images.Clear();
@@ -212,60 +213,70 @@ namespace Mod_ReDrawByAI
         #region TabPage2
         private void tbContextPositive_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)tbContextPositive.Tag, tbContextPositive.Text);
             config.Save();
         }
 
         private void tbContextNegative_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)tbContextNegative.Tag, tbContextNegative.Text);
             config.Save();
         }
 
         private void tbAutoTranslateApi_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)tbAutoTranslateApi.Tag, tbAutoTranslateApi.Text);
             config.Save();
         }
 
         private void comboBox_AutoTranslateType_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)comboBox_AutoTranslateType.Tag, comboBox_AutoTranslateType.Text);
             config.Save();
         }
 
         private void comboBox_AutoTranslateMethod_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)comboBox_AutoTranslateMethod.Tag, comboBox_AutoTranslateMethod.Text);
             config.Save();
         }
 
         private void comboBox_Sampler_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)cmb_Sampler.Tag, cmb_Sampler.Text);
             config.Save();
         }
 
         private void tbImageSeting_Leave(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)tbImageSeting.Tag, tbImageSeting.Text);
             config.Save();
         }
 
         private void ll_CFG_ValueChanged(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)ll_CFG.Tag, ll_CFG.Value.ToString());
             config.Save();
         }
 
         private void nUD_DenoisingStrength_ValueChanged(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)nUD_DenoisingStrength.Tag, nUD_DenoisingStrength.Value.ToString());
             config.Save();
         }
 
         private void nUD_Steps_ValueChanged(object sender, EventArgs e)
         {
+            if (config == null) return;
             config.SetValue((string)nUD_Steps.Tag, nUD_Steps.Value.ToString());
             config.Save();
         }
@@ -342,6 +353,8 @@ namespace Mod_ReDrawByAI
                 dicPart.Clear();
                 dicSave.Clear();
                 imgList_Parts.Images.Clear();
+                OpenWindow(lv_Parts, imgList_Parts, dicPart);
+                OpenWindow(lv_Save, imgList_Saves, dicSave);
 
                 if (lv_FullImage.SelectedItems.Count == 0) return;
 
@@ -374,6 +387,7 @@ namespace Mod_ReDrawByAI
 
                 dicDraw.Clear();
                 imgList_Draws.Images.Clear();
+                OpenWindow(lv_Draw, imgList_Draws, dicDraw);
 
                 if (lv_Parts.SelectedItems.Count == 0)
                 {
@@ -442,6 +456,7 @@ namespace Mod_ReDrawByAI
 
         private void 替换此部件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (img == null || openPath == null) return;
             if (PortraitHelper.ReplaceTexture(
                lb_IS_Portrait1.Text,
                lb_IS_Portrait2.Text,
