@@ -23,23 +23,23 @@ public class ConfigHelper
             new StreamWriter(File.Create(fileName), Encoding.Default).Close();
         }
         StreamReader streamReader = new StreamReader(fileName, Encoding.Default);
-        int num = 0;
-        string text;
-        while ((text = streamReader.ReadLine()) != null)
+        int commentCount = 0;
+        string line;
+        while ((line = streamReader.ReadLine()) != null)
         {
-            if (text.StartsWith("#") || string.IsNullOrEmpty(text))
+            if (line.StartsWith("#") || string.IsNullOrEmpty(line))
             {
-                configData.Add("#" + num++, text);
+                configData.Add("#" + commentCount++, line);
                 continue;
             }
-            string[] array = text.Split('=');
-            if (array.Length >= 2)
+            string[] pair = line.Split('=');
+            if (pair.Length >= 2)
             {
-                configData.Add(array[0], array[1]);
+                configData.Add(pair[0], pair[1]);
             }
             else
             {
-                configData.Add("#" + num++, text);
+                configData.Add("#" + commentCount++, line);
             }
         }
         streamReader.Close();
@@ -53,7 +53,7 @@ public class ConfigHelper
         }
         if (configData.ContainsKey(key))
         {
-            return configData[key].ToString();
+            return configData[key];
         }
         return null;
     }
@@ -82,7 +82,7 @@ public class ConfigHelper
             }
             else
             {
-                streamWriter.WriteLine(dictionaryEnumerator.Key?.ToString() + "=" + dictionaryEnumerator.Value);
+                streamWriter.WriteLine(dictionaryEnumerator.Key + "=" + dictionaryEnumerator.Value);
             }
         }
         streamWriter.Close();

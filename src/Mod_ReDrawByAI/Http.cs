@@ -7,24 +7,24 @@ using Newtonsoft.Json;
 
 internal class JsonHttpClient
 {
-	public static async Task<T> GetFirstAvailableAsync<T>(string[] url, string api, string method, object data = null)
+	public static async Task<T> GetFirstAvailableAsync<T>(string[] urls, string api, string method, object data = null)
 	{
-		for (int i = 0; i < url.Length; i++)
+		for (int i = 0; i < urls.Length; i++)
 		{
-			string text = url[i];
+			string url = urls[i];
 			if (method == "GET")
 			{
-				T val = Get<T>(text, api, data);
-				if (val != null)
+				T got = Get<T>(url, api, data);
+				if (got != null)
 				{
-					return val;
+					return got;
 				}
 				continue;
 			}
-			T val2 = await PostAsync<T>(text, api, data);
-			if (val2 != null)
+			T posted = await PostAsync<T>(url, api, data);
+			if (posted != null)
 			{
-				return val2;
+				return posted;
 			}
 		}
 		return default(T);

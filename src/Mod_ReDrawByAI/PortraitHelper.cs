@@ -11,67 +11,67 @@ public class PortraitHelper
 {
 	public static Dictionary<string, Texture2D> GetGameObject(string portraitType, string portraitSex, string portraitPart)
 	{
-		Dictionary<string, string> dictionary = new Dictionary<string, string>();
-		Dictionary<string, Texture2D> dictionary2 = new Dictionary<string, Texture2D>();
+		Dictionary<string, string> prefabPaths = new Dictionary<string, string>();
+		Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
 		try
 		{
 			string realValue = portraitType.TextAndValue();
 			if (realValue != "" && portraitSex.TextAndValue() != "" && portraitPart.TextAndValue() != "")
 			{
-				dictionary.Clear();
-				string text = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue()).Replace("\\", "/");
-				Il2CppArrayBase<UnityEngine.Object> array = Resources.LoadAll(text);
-				foreach (UnityEngine.Object @object in array)
+				prefabPaths.Clear();
+				string path = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue()).Replace("\\", "/");
+				Il2CppArrayBase<UnityEngine.Object> assets = Resources.LoadAll(path);
+				foreach (UnityEngine.Object asset in assets)
 				{
-					dictionary.Add(@object.name, text + "/" + @object.name);
+					prefabPaths.Add(asset.name, path + "/" + asset.name);
 				}
-				foreach (KeyValuePair<string, string> item in dictionary)
+				foreach (KeyValuePair<string, string> item in prefabPaths)
 				{
 					Il2CppArrayBase<SpriteRenderer> componentsInChildren = Resources.Load<GameObject>(item.Value.Replace(".prefab", "")).GetComponentsInChildren<SpriteRenderer>();
 					foreach (SpriteRenderer spriteRenderer in componentsInChildren)
 					{
 						Texture2D texture = spriteRenderer.sprite.texture;
-						if (!dictionary2.ContainsKey(texture.name))
+						if (!textures.ContainsKey(texture.name))
 						{
-							dictionary2.Add(texture.name, texture);
+							textures.Add(texture.name, texture);
 						}
 					}
 				}
 			}
-			return dictionary2;
+			return textures;
 		}
 		catch (Exception ex)
 		{
 			MelonLogger.Msg(ex.Message);
-			return dictionary2;
+			return textures;
 		}
 	}
 
 	public static Dictionary<string, Texture2D> GetGameObject(string portraitType, string portraitSex, string portraitPart, string portraitName)
 	{
-		Dictionary<string, Texture2D> dictionary = new Dictionary<string, Texture2D>();
+		Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
 		try
 		{
 			string realValue = portraitType.TextAndValue();
 			if (realValue != "" && portraitSex.TextAndValue() != "" && portraitPart.TextAndValue() != "")
 			{
-				string text = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue(), portraitName).Replace("\\", "/");
-				Il2CppArrayBase<SpriteRenderer> componentsInChildren = Resources.Load<GameObject>(text).GetComponentsInChildren<SpriteRenderer>();
+				string path = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue(), portraitName).Replace("\\", "/");
+				Il2CppArrayBase<SpriteRenderer> componentsInChildren = Resources.Load<GameObject>(path).GetComponentsInChildren<SpriteRenderer>();
 				foreach (SpriteRenderer spriteRenderer in componentsInChildren)
 				{
 					Texture2D texture = spriteRenderer.sprite.texture;
-					if (!dictionary.ContainsKey(texture.name))
+					if (!textures.ContainsKey(texture.name))
 					{
-						dictionary.Add(texture.name, texture);
+						textures.Add(texture.name, texture);
 					}
 				}
 			}
-			return dictionary;
+			return textures;
 		}
 		catch (Exception ex)
 		{
 			MelonLogger.Msg(ex.Message);
-			return dictionary;
+			return textures;
 		}
 	}
 
@@ -80,8 +80,8 @@ public class PortraitHelper
 		string realValue = portraitType.TextAndValue();
 		if (realValue != "" && portraitSex.TextAndValue() != "" && portraitPart.TextAndValue() != "")
 		{
-			string text = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue(), portraitName).Replace("\\", "/");
-			Il2CppArrayBase<SpriteRenderer> componentsInChildren = Resources.Load<GameObject>(text).GetComponentsInChildren<SpriteRenderer>();
+			string path = Path.Combine("Assets/CheckBox/Prefab", realValue, portraitSex.TextAndValue(), portraitPart.TextAndValue(), portraitName).Replace("\\", "/");
+			Il2CppArrayBase<SpriteRenderer> componentsInChildren = Resources.Load<GameObject>(path).GetComponentsInChildren<SpriteRenderer>();
 			foreach (SpriteRenderer spriteRenderer in componentsInChildren)
 			{
 				if (spriteRenderer.sprite.texture.name == partName)
