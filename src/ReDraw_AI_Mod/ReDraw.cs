@@ -194,7 +194,7 @@ namespace Mod_ReDrawByAI
                     if (config.configData.ContainsKey((string)c.Tag))
                     {
                         config.configData.TryGetValue((string)c.Tag, out val);
-                        c.Text = c.GetType().Name == "ComboBox" ? val :  val;
+                        c.Text = val;
                     }
                     else
                     {
@@ -300,7 +300,7 @@ namespace Mod_ReDrawByAI
             OpenWindow(PortraitHelper.GetGameObject(lb_IS_Portrait1.Text, lb_IS_Portrait2.Text, lb_IS_Portrait3.Text), lv_FullImage, iL_FullImage, dicFull);
         }
         /// <summary>
-        /// Sciprt
+        /// 类型
         /// </summary>
         private void lb_IS_Portrait3_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -555,7 +555,7 @@ namespace Mod_ReDrawByAI
                     }
                     if (config.configData["EnableExtras_RemoveBg"] != "False")
                     {
-                        imgs = await GetFace(ImageHelper.StringToBase64(imgs));
+                        imgs = await GetRemoveBg(ImageHelper.StringToBase64(imgs));
                     }
                     Image image = ImageHelper.Base64ToImage(imgs);
                     dicDraw.Add($"{SaveImgPath} - {num}", image);
@@ -594,7 +594,7 @@ namespace Mod_ReDrawByAI
             return res.image;
         }
 
-        private async Task<string> GetFace(string image)
+        private async Task<string> GetRemoveBg(string image)
         {
             var request = new TModel.ExtrasToImg();
             request.remove_background = config.configData["Alpha_API"];
