@@ -1,6 +1,5 @@
 using HarmonyLib;
 using MelonLoader;
-using Mod_ReDrawByAI;
 using System;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Mod_ReDrawByAI;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -107,10 +106,8 @@ namespace Mod_ReDrawByAI
             }
             Byte[] bt = Convert.FromBase64String(base64);
 
-            System.Drawing.Image bmp = null;
             MemoryStream memStream = new MemoryStream(bt);
-            bmp = System.Drawing.Image.FromStream(memStream);
-            return bmp;
+            return System.Drawing.Image.FromStream(memStream);
         }
         /// <summary>
         /// byte[]转为Image
